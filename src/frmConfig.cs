@@ -93,7 +93,7 @@ namespace PBCallConfig {
             if (e.RowIndex != -1) {
                 rowIndex = e.RowIndex;
                 foreach (DataGridViewColumn coluna in dtgConfig.Columns) {
-                    if (dtgConfig.Rows[e.RowIndex].Cells[coluna.Name].ValueType.Name == "String")
+                    if (coluna.ValueType.Name == "String")
                         ((TextBox)this.Controls["groupConfig"].Controls["txt" + coluna.Name]).Text = (string)dtgConfig.Rows[e.RowIndex].Cells[coluna.Name].Value;
                 }
                 Config_Id = (int)dtgConfig.Rows[e.RowIndex].Cells["Config_Id"].Value;
@@ -137,10 +137,9 @@ namespace PBCallConfig {
                 dsOriginal.Tables["Config"].ImportRow(dr);
             }
             else {
-                dsOriginal.Tables["Config"].Rows.RemoveAt(rowIndex);
-                dsOriginal.Tables["Config"].AcceptChanges();
+                foreach (DataColumn coluna in dtModulos.Columns)
+                    dsOriginal.Tables["Config"].Rows[rowIndex][coluna.ColumnName] = dr[coluna.ColumnName];
                 dr.AcceptChanges();
-                dsOriginal.Tables["Config"].ImportRow(dr);
             }
 
             dsOriginal.Tables["Config"].AcceptChanges();
@@ -165,7 +164,7 @@ namespace PBCallConfig {
                 dsOriginal.AcceptChanges();
 
                 dsOriginal.WriteXml("Config.xml");
-                dtgConfig.DataSource = dsOriginal.Tables["Config"];
+                ((DataTable)dtgConfig.DataSource).Rows.RemoveAt(e.Row.Index);
 
                 Config_Id = -1;
 
