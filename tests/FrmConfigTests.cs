@@ -141,6 +141,20 @@ namespace PBCallConfig.Tests {
         }
 
         [Fact]
+        public void InserirDepoisDeExcluirTodosOsModulos() {
+            for (int i = Grade.Rows.Count - 1; i >= 0; i--) {
+                Grade.Rows[i].Selected = true;
+                Evento(Grade, "OnUserDeletingRow", new DataGridViewRowCancelEventArgs(Grade.Rows[i]));
+            }
+            Assert.Empty(Modulos());
+
+            Preencher("compras");
+            Controle<Button>("btnInserir").PerformClick();
+            Assert.Equal(new[] { "compras" }, Usuarios());
+            Assert.Equal(0, Grade.Rows[0].Cells["Config_Id"].Value);
+        }
+
+        [Fact]
         public void FecharFechaAJanela() {
             Controle<Button>("btnFechar").PerformClick();
             Assert.False(form.Visible);
