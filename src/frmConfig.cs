@@ -2,11 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace PBCallConfig {
     public class frmConfig : Form {
         private DataSet dsOriginal;
+        // estrutura do Config.xml: as tabelas e relações existem mesmo sem módulos ou horários no arquivo
+        private const string estruturaConfig = "<PBCall><Configuracoes><TimerInterval/><LogPath/><Config><User/><Pass/><Func/><ProcessPath/><CustomArgs/><ProcessUser/><ProcessPass/><ProcessDomain/><Agendamento><Hora/></Agendamento></Config></Configuracoes></PBCall>";
         private GroupBox groupBox1;
         private GroupBox groupBox2;
         private Label label2;
@@ -51,7 +54,9 @@ namespace PBCallConfig {
 
         private void frmConfig_Load(object sender, EventArgs e) {
             dsOriginal = new DataSet();
-            dsOriginal.ReadXml("Config.xml");
+            dsOriginal.InferXmlSchema(new StringReader(estruturaConfig), null);
+            if (File.Exists("Config.xml"))
+                dsOriginal.ReadXml("Config.xml", XmlReadMode.InferSchema);
 
             if (!(!dsOriginal.Tables.Contains("Configuracoes") || dsOriginal.Tables["Configuracoes"].Rows.Count <= 0)) {
                 numTimerTick.Value = Convert.ToDecimal((string)dsOriginal.Tables["Configuracoes"].Rows[0]["TimerInterval"]);
@@ -65,6 +70,7 @@ namespace PBCallConfig {
                               , "ATENÇÃO!"
                               , MessageBoxButtons.OK
                               , MessageBoxIcon.Hand);
+                groupBox1.Enabled = groupConfig.Enabled = false;
             }
         }
 
@@ -91,7 +97,7 @@ namespace PBCallConfig {
         private void dtgConfig_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             
             if (e.RowIndex != -1) {
-                rowIndex = e.RowIndex;
+                rowIndex = ((DataTable)dtgConfig.DataSource).Rows.IndexOf(((DataRowView)dtgConfig.Rows[e.RowIndex].DataBoundItem).Row);
                 foreach (DataGridViewColumn coluna in dtgConfig.Columns) {
                     if (coluna.ValueType.Name == "String")
                         ((TextBox)this.Controls["groupConfig"].Controls["txt" + coluna.Name]).Text = (string)dtgConfig.Rows[e.RowIndex].Cells[coluna.Name].Value;
@@ -125,10 +131,12 @@ namespace PBCallConfig {
                 }
             }
             dr["Configuracoes_Id"] = 0;
-            dr["Config_id"] = dsOriginal.Tables["Config"].Compute("Max(Config_Id)", "");
-            if (dr["Config_Id"] == DBNull.Value) dr["Config_Id"] = 0;
-            else
-                dr["Config_id"] = (int)dr["Config_id"] + 1;
+            if (rowIndex == -1) {
+                dr["Config_id"] = dsOriginal.Tables["Config"].Compute("Max(Config_Id)", "");
+                if (dr["Config_Id"] == DBNull.Value) dr["Config_Id"] = 0;
+                else
+                    dr["Config_id"] = (int)dr["Config_id"] + 1;
+            }
 
             Config_Id = (int)dr["Config_Id"];
 
@@ -159,12 +167,13 @@ namespace PBCallConfig {
 
             DataGridViewRow row = dtgConfig.Rows[e.Row.Index];
             if (dtgConfig.SelectedRows.Contains(row)) {
+                int indice = ((DataTable)dtgConfig.DataSource).Rows.IndexOf(((DataRowView)row.DataBoundItem).Row);
 
-                dsOriginal.Tables["Config"].Rows.RemoveAt(e.Row.Index);
+                dsOriginal.Tables["Config"].Rows.RemoveAt(indice);
                 dsOriginal.AcceptChanges();
 
                 dsOriginal.WriteXml("Config.xml");
-                ((DataTable)dtgConfig.DataSource).Rows.RemoveAt(e.Row.Index);
+                ((DataTable)dtgConfig.DataSource).Rows.RemoveAt(indice);
 
                 Config_Id = -1;
 
@@ -197,6 +206,7 @@ namespace PBCallConfig {
             frmAg.rowIndex = rowIndex;
             frmAg.ShowDialog(this);
             dsOriginal = frmAg.dsDados;
+            frmAg.Dispose();
             dsOriginal.WriteXml("Config.xml");
 
         }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +13,7 @@ using Xunit;
 namespace PBCallConfig.Tests {
     public class FrmConfigTests : IDisposable {
         private readonly string pastaAnterior = Environment.CurrentDirectory;
-        private readonly frmConfig form;
+        private frmConfig form;
 
         public FrmConfigTests() {
             string pasta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -26,6 +27,14 @@ namespace PBCallConfig.Tests {
         public void Dispose() {
             form.Dispose();
             Environment.CurrentDirectory = pastaAnterior;
+        }
+
+        private void Reabrir(string conteudo) {
+            form.Dispose();
+            if (conteudo == null) File.Delete("Config.xml");
+            else File.WriteAllText("Config.xml", conteudo);
+            form = new frmConfig();
+            form.Show();
         }
 
         private T Controle<T>(Control pai, string nome) where T : Control {
@@ -102,6 +111,7 @@ namespace PBCallConfig.Tests {
             Assert.Equal("Salvar", Controle<Button>("btnInserir").Text);
             Controle<TextBox>("txtFunc").Text = "Fechamento Mensal";
             Controle<Button>("btnInserir").PerformClick();
+            Assert.Equal(0, Grade.Rows[0].Cells["Config_Id"].Value);
 
             Evento(Grade, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 1));
             Controle<TextBox>("txtUser").Text = "almoxarifado";
@@ -113,6 +123,21 @@ namespace PBCallConfig.Tests {
             Assert.Equal(new[] { "08:00", "18:30" }, Horas(modulos[0]));
             Assert.Equal(new[] { "12:00" }, Horas(modulos[2]));
             Assert.Equal("Inserir", Controle<Button>("btnInserir").Text);
+        }
+
+        [Fact]
+        public void EditarEExcluirComAGradeOrdenada() {
+            Grade.Sort(Grade.Columns["User"], ListSortDirection.Ascending);
+            Evento(Grade, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 1));
+            Controle<TextBox>("txtFunc").Text = "Fechamento Mensal";
+            Controle<Button>("btnInserir").PerformClick();
+            Assert.Equal(new[] { "financeiro", "estoque", "vendas" }, Usuarios());
+            Assert.Equal("Fechamento Mensal", (string)Modulos()[0].Element("Func"));
+
+            Assert.Equal("financeiro", Grade.Rows[1].Cells["User"].Value);
+            Grade.Rows[1].Selected = true;
+            Evento(Grade, "OnUserDeletingRow", new DataGridViewRowCancelEventArgs(Grade.Rows[1]));
+            Assert.Equal(new[] { "estoque", "vendas" }, Usuarios());
         }
 
         [Fact]
@@ -152,6 +177,38 @@ namespace PBCallConfig.Tests {
             Controle<Button>("btnInserir").PerformClick();
             Assert.Equal(new[] { "compras" }, Usuarios());
             Assert.Equal(0, Grade.Rows[0].Cells["Config_Id"].Value);
+        }
+
+        [Fact]
+        public void InserirSemModulosEDepoisSemHorarios() {
+            Reabrir("<PBCall><Configuracoes><TimerInterval>30</TimerInterval><LogPath>pbcall.log</LogPath></Configuracoes></PBCall>");
+            Preencher("compras");
+            Controle<Button>("btnInserir").PerformClick();
+            Assert.Equal(new[] { "compras" }, Usuarios());
+
+            Reabrir(File.ReadAllText("Config.xml"));
+            Preencher("vendas");
+            Controle<Button>("btnInserir").PerformClick();
+            Assert.Equal(new[] { "compras", "vendas" }, Usuarios());
+            Assert.Equal(1, Grade.Rows[1].Cells["Config_Id"].Value);
+        }
+
+        [Fact]
+        public void SemConfigXmlAvisaEBloqueiaAEdicao() {
+            string aviso = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate {
+                Form caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "ATENÇÃO!");
+                if (caixa == null) return;
+                timer.Stop();
+                aviso = caixa.Text;
+                caixa.Close();
+            };
+            timer.Start();
+            Reabrir(null);
+            Assert.Equal("ATENÇÃO!", aviso);
+            Assert.False(Controle<GroupBox>("groupBox1").Enabled);
+            Assert.False(Controle<GroupBox>("groupConfig").Enabled);
         }
 
         [Fact]
