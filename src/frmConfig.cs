@@ -58,7 +58,7 @@ namespace PBCallConfig {
             if (File.Exists("Config.xml"))
                 dsOriginal.ReadXml("Config.xml", XmlReadMode.InferSchema);
 
-            if (!(!dsOriginal.Tables.Contains("Configuracoes") || dsOriginal.Tables["Configuracoes"].Rows.Count <= 0)) {
+            if (dsOriginal.Tables.Contains("Configuracoes") && dsOriginal.Tables["Configuracoes"].Rows.Count > 0) {
                 numTimerTick.Value = Convert.ToDecimal((string)dsOriginal.Tables["Configuracoes"].Rows[0]["TimerInterval"]);
                 txtLogPath.Text = (string)dsOriginal.Tables["Configuracoes"].Rows[0]["LogPath"];
                 fillGrid(dsOriginal.Tables["Config"]);
@@ -132,10 +132,10 @@ namespace PBCallConfig {
             }
             dr["Configuracoes_Id"] = 0;
             if (rowIndex == -1) {
-                dr["Config_id"] = dsOriginal.Tables["Config"].Compute("Max(Config_Id)", "");
+                dr["Config_Id"] = dsOriginal.Tables["Config"].Compute("Max(Config_Id)", "");
                 if (dr["Config_Id"] == DBNull.Value) dr["Config_Id"] = 0;
                 else
-                    dr["Config_id"] = (int)dr["Config_id"] + 1;
+                    dr["Config_Id"] = (int)dr["Config_Id"] + 1;
             }
 
             Config_Id = (int)dr["Config_Id"];
